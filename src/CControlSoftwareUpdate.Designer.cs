@@ -80,7 +80,7 @@ namespace VELRORA.DEVICE_FRAMEWORK.UDFU.FLASH_BUNDLE_GUI
             // m_LabelStepStatus
             // 
             this.m_LabelStepStatus.AutoSize = true;
-            this.m_LabelStepStatus.Location = new System.Drawing.Point(179, 8);
+            this.m_LabelStepStatus.Location = new System.Drawing.Point(205, 8);
             this.m_LabelStepStatus.Name = "m_LabelStepStatus";
             this.m_LabelStepStatus.Size = new System.Drawing.Size(93, 13);
             this.m_LabelStepStatus.TabIndex = 3;

@@ -108,7 +108,7 @@ namespace VELRORA.DEVICE_FRAMEWORK.UDFU.FLASH_BUNDLE_GUI
 
             InvokeIfRequired(m_LabelStep, new MethodInvoker(delegate
             {
-                m_LabelStepStatus.Text = "Step (" + p_CurrentImage.ToString() + "/" + p_ImageCount.ToString() + "):";
+                m_LabelStep.Text = "Step (" + p_CurrentImage.ToString() + "/" + p_ImageCount.ToString() + "):";
             }));
 
             InvokeIfRequired(m_LabelStepStatus, new MethodInvoker(delegate
@@ -135,6 +135,7 @@ namespace VELRORA.DEVICE_FRAMEWORK.UDFU.FLASH_BUNDLE_GUI
             {
                 InvokeIfRequired(m_LabelStepStatus, new MethodInvoker(delegate
                 {
+                    m_LabelStepStatus.Text = p_State == CONTROL_SOFTWARE_UPDATE_STATE.UPDATE_SUCCESSFULL ? "Finished" : "Failed";
                 }));
             }
         }
