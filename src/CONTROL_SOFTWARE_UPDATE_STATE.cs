@@ -1,0 +1,10 @@
+namespace VELRORA.DEVICE_FRAMEWORK.UDFU.FLASH_BUNDLE_GUI
+{
+    public enum CONTROL_SOFTWARE_UPDATE_STATE
+    {
+        IDLE,
+        UPDATE_RUNNING,
+        UPDATE_SUCCESSFULL,
+        UPDATE_FAILED
+    }
+}
