@@ -92,8 +92,9 @@ namespace VELRORA.DEVICE_FRAMEWORK.UDFU.FLASH_BUNDLE_GUI.Tests
 
     /// <summary>
     /// Plays the user on the UI thread: every 50 ms it notes what each open window shows (its
-    /// title, then its labels from the top left, or a message box's text), answers each message box with No, reads and closes the log view, and presses Close on an update
-    /// dialog once it is enabled, after "View log" when ViewLog is set.
+    /// title, then its labels from the top left, or a message box's text), answers each message
+    /// box with No, reads and closes the log view, and presses Close on an update dialog once it
+    /// is enabled, after "View log" when ViewLog is set.
     /// </summary>
     internal class CUser : IDisposable
     {
