@@ -121,14 +121,21 @@ namespace VELRORA.DEVICE_FRAMEWORK.UDFU.FLASH_BUNDLE_GUI
                 // Adding 0.5 before truncating rounds to the nearest whole number: 12.5 shows as
                 // 13, 12.4 as 12. The text is drawn straight onto the bar, so the bar's next
                 // repaint removes it.
-                m_ProgressBar.CreateGraphics().DrawString(((int)(p_kBPerSec + 0.5)).ToString() + "kB/s", new Font("Arial", 8.25f, FontStyle.Regular), Brushes.Black, new PointF(m_ProgressBar.Width / 2 - 10, m_ProgressBar.Height / 2 - 7));
+                using (Graphics l_Graphics = m_ProgressBar.CreateGraphics())
+                using (Font l_Font = new Font("Arial", 8.25f, FontStyle.Regular))
+                {
+                    l_Graphics.DrawString(((int)(p_kBPerSec + 0.5)).ToString() + "kB/s", l_Font, Brushes.Black, new PointF(m_ProgressBar.Width / 2 - 10, m_ProgressBar.Height / 2 - 7));
+                }
             }));
         }
 
         protected void SetState(CONTROL_SOFTWARE_UPDATE_STATE p_State)
         {
             m_CurrentState = p_State;
-            SetStatusImage(p_State);
+            InvokeIfRequired(m_PictureBox, new MethodInvoker(delegate
+            {
+                SetStatusImage(p_State);
+            }));
 
             if (p_State == CONTROL_SOFTWARE_UPDATE_STATE.UPDATE_SUCCESSFULL ||
                 p_State == CONTROL_SOFTWARE_UPDATE_STATE.UPDATE_FAILED)
@@ -174,6 +181,7 @@ namespace VELRORA.DEVICE_FRAMEWORK.UDFU.FLASH_BUNDLE_GUI
                 l_LogView.Log += l_Log.ToString() + "\r\n";
             }
             l_LogView.ShowDialog();
+            l_LogView.Dispose();
         }
     }
 }

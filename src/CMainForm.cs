@@ -122,6 +122,7 @@ namespace VELRORA.DEVICE_FRAMEWORK.UDFU.FLASH_BUNDLE_GUI
                         // Blocks until the update form's Close button is pressed. That button is
                         // only enabled after every device has stopped running.
                         l_FormSoftwareUpdate.ShowDialog();
+                        l_FormSoftwareUpdate.Dispose();
 							
                         if (MessageBox.Show(this, "Should other devices be updated? If so, please unplug already updated devices and plugin the others.", "Please confirm.", MessageBoxButtons.YesNo) == DialogResult.No)
                             break;
@@ -143,9 +144,8 @@ namespace VELRORA.DEVICE_FRAMEWORK.UDFU.FLASH_BUNDLE_GUI
 				// Runs on every exit path, including the early return when loading the image
 				// fails.
 				l_UsbInterfaceManager.Stop();
+				Close();
             }
-            
-            Close();
         }
     }
 }

@@ -24,6 +24,8 @@ namespace VELRORA.DEVICE_FRAMEWORK.UDFU.FLASH_BUNDLE_GUI.Tests
 
         static CUiThread()
         {
+            // As under a debugger: a control touched from the update thread throws.
+            Control.CheckForIllegalCrossThreadCalls = true;
             Thread l_Thread = new Thread(() => { foreach (Action l_Action in s_Work.GetConsumingEnumerable()) l_Action(); });
             l_Thread.IsBackground = true;
             l_Thread.SetApartmentState(ApartmentState.STA);

@@ -44,7 +44,7 @@ namespace VELRORA.DEVICE_FRAMEWORK.UDFU.FLASH_BUNDLE_GUI.Tests
         }
 
         [Fact]
-        public void LoadUdfuFile_Gives1ForACutShortBundle()
+        public void LoadUdfuFile_Gives1ForACutShortBundleAndTheProgramEnds()
         {
             FieldInfo l_ResourceMan = typeof(CMainForm).Assembly.GetType("VELRORA.DEVICE_FRAMEWORK.UDFU.FLASH_BUNDLE_GUI.Properties.Resources").GetField("resourceMan", BindingFlags.Static | BindingFlags.NonPublic);
             l_ResourceMan.SetValue(null, new CCutShortResources());
@@ -52,6 +52,8 @@ namespace VELRORA.DEVICE_FRAMEWORK.UDFU.FLASH_BUNDLE_GUI.Tests
             {
                 CUDFUFileImageConfig l_ImageConfig;
                 Assert.Equal(1, LoadUdfuFile(out l_ImageConfig));
+                // Returns only once the program has ended.
+                RunProgram();
             }
             finally
             {
