@@ -32,7 +32,7 @@ namespace VELRORA.DEVICE_FRAMEWORK.UDFU.FLASH_BUNDLE_GUI
             this.m_PanelLeft = new System.Windows.Forms.Panel();
             this.m_LabelStepStatus = new System.Windows.Forms.Label();
             this.m_LabelStep = new System.Windows.Forms.Label();
-            this.m_TextBoxSerial = new System.Windows.Forms.Label();
+            this.m_LabelSerialNumber = new System.Windows.Forms.Label();
             this.m_LabelSerial = new System.Windows.Forms.Label();
             this.m_PanelMiddle = new System.Windows.Forms.Panel();
             this.m_ProgressBar = new System.Windows.Forms.ProgressBar();
@@ -69,7 +69,7 @@ namespace VELRORA.DEVICE_FRAMEWORK.UDFU.FLASH_BUNDLE_GUI
             // 
             this.m_PanelLeft.Controls.Add(this.m_LabelStepStatus);
             this.m_PanelLeft.Controls.Add(this.m_LabelStep);
-            this.m_PanelLeft.Controls.Add(this.m_TextBoxSerial);
+            this.m_PanelLeft.Controls.Add(this.m_LabelSerialNumber);
             this.m_PanelLeft.Controls.Add(this.m_LabelSerial);
             this.m_PanelLeft.Dock = System.Windows.Forms.DockStyle.Fill;
             this.m_PanelLeft.Location = new System.Drawing.Point(3, 3);
@@ -95,14 +95,14 @@ namespace VELRORA.DEVICE_FRAMEWORK.UDFU.FLASH_BUNDLE_GUI
             this.m_LabelStep.TabIndex = 2;
             this.m_LabelStep.Text = "Step:";
             // 
-            // m_TextBoxSerial
+            // m_LabelSerialNumber
             // 
-            this.m_TextBoxSerial.AutoSize = true;
-            this.m_TextBoxSerial.Location = new System.Drawing.Point(53, 8);
-            this.m_TextBoxSerial.Name = "m_TextBoxSerial";
-            this.m_TextBoxSerial.Size = new System.Drawing.Size(82, 13);
-            this.m_TextBoxSerial.TabIndex = 1;
-            this.m_TextBoxSerial.Text = "9876RZ012345";
+            this.m_LabelSerialNumber.AutoSize = true;
+            this.m_LabelSerialNumber.Location = new System.Drawing.Point(53, 8);
+            this.m_LabelSerialNumber.Name = "m_LabelSerialNumber";
+            this.m_LabelSerialNumber.Size = new System.Drawing.Size(82, 13);
+            this.m_LabelSerialNumber.TabIndex = 1;
+            this.m_LabelSerialNumber.Text = "9876RZ012345";
             // 
             // m_LabelSerial
             // 
@@ -192,7 +192,7 @@ namespace VELRORA.DEVICE_FRAMEWORK.UDFU.FLASH_BUNDLE_GUI
         private System.Windows.Forms.ProgressBar m_ProgressBar;
         private System.Windows.Forms.Button m_ButtonViewLog;
         private System.Windows.Forms.PictureBox m_PictureBox;
-        private System.Windows.Forms.Label m_TextBoxSerial;
+        private System.Windows.Forms.Label m_LabelSerialNumber;
         private System.Windows.Forms.Label m_LabelStep;
         private System.Windows.Forms.Label m_LabelStepStatus;
     }

@@ -29,7 +29,7 @@ namespace VELRORA.DEVICE_FRAMEWORK.UDFU.FLASH_BUNDLE_GUI
 
             m_Device = p_Device;
             m_UDFUFileImageConfig = p_UDFUFileImageConfig;
-            m_TextBoxSerial.Text = p_Device.SerialNumber.ToString();
+            m_LabelSerialNumber.Text = p_Device.SerialNumber.ToString();
             SetState(CONTROL_SOFTWARE_UPDATE_STATE.IDLE);
         }
 
