@@ -94,16 +94,16 @@ namespace VELRORA.DEVICE_FRAMEWORK.UDFU.FLASH_BUNDLE_GUI
             }
         }
 
-        protected void OnDeviceFlashProcessEvent(CUDFUFlasher p_Device, UInt32 p_CurrentImage, UInt32 p_ImageCount, UInt32 p_Prozess, double p_kBPerSec)
+        protected void OnDeviceFlashProcessEvent(CUDFUFlasher p_Flasher, UInt32 p_CurrentImage, UInt32 p_ImageCount, UInt32 p_Percent, double p_kBPerSec)
         {
             // The shown total and the Finished check use the image count minus one. With 3 images,
-            // "Finished" appears when p_CurrentImage is 2 and p_Prozess is at least 100.
+            // "Finished" appears when p_CurrentImage is 2 and p_Percent is at least 100.
             p_ImageCount -= 1;
             InvokeIfRequired(m_ProgressBar, new MethodInvoker(delegate
             {
                 // ProgressBar.Value throws if the value is outside Minimum..Maximum, which is
                 // 0..100 here.
-                m_ProgressBar.Value = (int)p_Prozess;
+                m_ProgressBar.Value = (int)p_Percent;
             }));
 
             InvokeIfRequired(m_LabelStep, new MethodInvoker(delegate
@@ -113,7 +113,7 @@ namespace VELRORA.DEVICE_FRAMEWORK.UDFU.FLASH_BUNDLE_GUI
 
             InvokeIfRequired(m_LabelStepStatus, new MethodInvoker(delegate
             {
-                m_LabelStepStatus.Text = (p_CurrentImage == p_ImageCount && p_Prozess >= 100) ? "Finished" : "Writing image";
+                m_LabelStepStatus.Text = (p_CurrentImage == p_ImageCount && p_Percent >= 100) ? "Finished" : "Writing image";
             }));
 
             InvokeIfRequired(m_ProgressBar, new MethodInvoker(delegate
