@@ -80,8 +80,6 @@ namespace VELRORA.DEVICE_FRAMEWORK.UDFU.FLASH_BUNDLE_GUI
         /// </summary>
         private static int LoadUdfuFile(out CUDFUFileImageConfig p_ImageConfig)
         {
-            p_ImageConfig = null;
-
             var l_UDFUFileSerializer = new CUDFUFileSerializer();
 
             return l_UDFUFileSerializer.ReadFromBinary(Resources.mixer_538x_firmware, out p_ImageConfig) == RESULT.E_SUCCESS ? 0 : 1;
@@ -94,7 +92,7 @@ namespace VELRORA.DEVICE_FRAMEWORK.UDFU.FLASH_BUNDLE_GUI
 
             try
             {
-                CUDFUFileImageConfig imageConfig = new CUDFUFileImageConfig();
+                CUDFUFileImageConfig imageConfig;
 
 				if (LoadUdfuFile(out imageConfig) != 0)
 					return;
